@@ -14,7 +14,7 @@ public class ProgramTests
 	private static readonly Assembly program = Assembly.Load("Program");
 
 	[Fact]
-	public void TextWindowStreamsLettersAndDigits()
+	public async Task TextWindowStreamsLettersAndDigits()
 	{
 		ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + new Uri(program.CodeBase).LocalPath + "\"")
 		{
@@ -26,7 +26,8 @@ public class ProgramTests
 		{
 			char[] buffer = new char[400];
 			Task<int> reading = process.StandardOutput.ReadBlockAsync(buffer, 0, buffer.Length);
-			Assert.True(reading.Wait(20000) && reading.Result == buffer.Length);
+			Assert.Same(reading, await Task.WhenAny(reading, Task.Delay(20000)));
+			Assert.Equal(buffer.Length, await reading);
 			string text = new string(buffer).Replace("urmumgae", "");
 			Assert.Matches("^[a-z1-9]+$", text);
 			Assert.Matches("[a-z]", text);
