@@ -11,7 +11,6 @@ namespace Microsoft.SmallBasic.Library
 	{
 		internal const int Width = 640;
 		internal const int Height = 480;
-		private static readonly Random random = new Random();
 		private static Color penColor = Color.Black;
 		private static Form form;
 		private static Bitmap canvas;
@@ -28,7 +27,7 @@ namespace Microsoft.SmallBasic.Library
 
 		public static Primitive GetRandomColor()
 		{
-			return string.Format("#{0:X2}{1:X2}{2:X2}", random.Next(256), random.Next(256), random.Next(256));
+			return string.Format("#{0:X2}{1:X2}{2:X2}", Math.random.Next(256), Math.random.Next(256), Math.random.Next(256));
 		}
 
 		internal static void DrawLine(double x1, double y1, double x2, double y2)

@@ -5,7 +5,7 @@ namespace Microsoft.SmallBasic.Library
 {
 	public static class Math
 	{
-		private static readonly Random random = new Random();
+		internal static readonly Random random = new Random();
 
 		// A whole number from 1 to maxNumber, both included.
 		public static Primitive GetRandomNumber(Primitive maxNumber)
