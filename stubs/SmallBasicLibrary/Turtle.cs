@@ -23,8 +23,9 @@ namespace Microsoft.SmallBasic.Library
 		public static void Move(Primitive distance)
 		{
 			double radians = angle * System.Math.PI / 180;
-			double toX = x + (double)distance.Number * System.Math.Sin(radians);
-			double toY = y - (double)distance.Number * System.Math.Cos(radians);
+			double length = (double)distance.Number;
+			double toX = x + length * System.Math.Sin(radians);
+			double toY = y - length * System.Math.Cos(radians);
 			GraphicsWindow.DrawLine(x, y, toX, toY);
 			x = toX;
 			y = toY;
