@@ -1,6 +1,6 @@
 internal sealed class _SmallBasicProgram
 {
-	private static Microsoft.SmallBasic.Library.Primitive a;
+	private static Microsoft.SmallBasic.Library.Primitive distance;
 	private static Microsoft.SmallBasic.Library.Primitive n;
 	private static Microsoft.SmallBasic.Library.Primitive letter;
 	private static Microsoft.SmallBasic.Library.Primitive number;
@@ -11,7 +11,7 @@ internal sealed class _SmallBasicProgram
 	{
 		Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
 
-		a = (Microsoft.SmallBasic.Library.Primitive)1;
+		distance = (Microsoft.SmallBasic.Library.Primitive)1;
 		// 10 is the fastest turtle speed.
 		Microsoft.SmallBasic.Library.Turtle.Speed = (Microsoft.SmallBasic.Library.Primitive)10;
 		// Runs until the window is closed. Each pass prints one character and draws one spiral
@@ -149,12 +149,12 @@ internal sealed class _SmallBasicProgram
 			Microsoft.SmallBasic.Library.GraphicsWindow.PenColor = Microsoft.SmallBasic.Library.GraphicsWindow.GetRandomColor();
 			// The step length equals the pass count (1, 2, 3, ...), so the segments lengthen into
 			// a spiral.
-			Microsoft.SmallBasic.Library.Turtle.Move(a);
+			Microsoft.SmallBasic.Library.Turtle.Move(distance);
 			// 137 and 360 share no factor, so the heading only returns to its start after 360
 			// turns (137 × 360 = 49320 degrees, which is 137 full circles).
 			Microsoft.SmallBasic.Library.Turtle.Turn((Microsoft.SmallBasic.Library.Primitive)137);
 			// Never reset, so the spiral grows without bound and soon runs past the window edges.
-			a += (Microsoft.SmallBasic.Library.Primitive)1;
+			distance += (Microsoft.SmallBasic.Library.Primitive)1;
 		} // while
 		Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();
 
