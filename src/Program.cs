@@ -5,7 +5,7 @@ internal sealed class _SmallBasicProgram
 	private static Microsoft.SmallBasic.Library.Primitive letter;
 	private static Microsoft.SmallBasic.Library.Primitive number;
 	private static Microsoft.SmallBasic.Library.Primitive hmm;
-	private static Microsoft.SmallBasic.Library.Primitive hmmm;
+	private static Microsoft.SmallBasic.Library.Primitive phraseDraw;
 
 	internal static void _Main()
 	{
@@ -140,8 +140,8 @@ internal sealed class _SmallBasicProgram
 			}
 			// The phrase appears on a 1 in 1000 draw. It is written in addition to the character
 			// above, not instead of it.
-			hmmm = Microsoft.SmallBasic.Library.Math.GetRandomNumber((Microsoft.SmallBasic.Library.Primitive)1000);
-			if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(hmmm == (Microsoft.SmallBasic.Library.Primitive)3))
+			phraseDraw = Microsoft.SmallBasic.Library.Math.GetRandomNumber((Microsoft.SmallBasic.Library.Primitive)1000);
+			if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(phraseDraw == (Microsoft.SmallBasic.Library.Primitive)3))
 			{
 				Microsoft.SmallBasic.Library.TextWindow.Write((Microsoft.SmallBasic.Library.Primitive)"urmumgae");
 			}
