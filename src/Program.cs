@@ -4,7 +4,7 @@ internal sealed class _SmallBasicProgram
 	private static Microsoft.SmallBasic.Library.Primitive n;
 	private static Microsoft.SmallBasic.Library.Primitive letter;
 	private static Microsoft.SmallBasic.Library.Primitive number;
-	private static Microsoft.SmallBasic.Library.Primitive hmm;
+	private static Microsoft.SmallBasic.Library.Primitive coinFlip;
 	private static Microsoft.SmallBasic.Library.Primitive phraseDraw;
 
 	internal static void _Main()
@@ -129,12 +129,12 @@ internal sealed class _SmallBasicProgram
 			number = Microsoft.SmallBasic.Library.Math.GetRandomNumber((Microsoft.SmallBasic.Library.Primitive)9);
 			// The coin flip is 1 or 2, so each pass prints either the letter or the digit, each
 			// with even odds. The other value drawn this pass is discarded.
-			hmm = Microsoft.SmallBasic.Library.Math.GetRandomNumber((Microsoft.SmallBasic.Library.Primitive)2);
-			if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(hmm == (Microsoft.SmallBasic.Library.Primitive)1))
+			coinFlip = Microsoft.SmallBasic.Library.Math.GetRandomNumber((Microsoft.SmallBasic.Library.Primitive)2);
+			if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(coinFlip == (Microsoft.SmallBasic.Library.Primitive)1))
 			{
 				Microsoft.SmallBasic.Library.TextWindow.Write(letter);
 			}
-			else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(hmm == (Microsoft.SmallBasic.Library.Primitive)2))
+			else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(coinFlip == (Microsoft.SmallBasic.Library.Primitive)2))
 			{
 				Microsoft.SmallBasic.Library.TextWindow.Write(number);
 			}
